@@ -13,6 +13,7 @@ namespace MergeSQL
             // Only top-level scripts are matched, so merged files in the subfolder are never
             // merged again.
             string[] files = Directory.GetFiles(path,"*.sql");
+            Array.Sort(files, StringComparer.Ordinal);
             DirectoryInfo dirInfo = new DirectoryInfo(path);
             dirInfo.CreateSubdirectory("MergeSQL");
             // The name is the current time as a count of 100-nanosecond ticks since 1601 UTC, so
