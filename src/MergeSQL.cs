@@ -19,12 +19,12 @@ namespace MergeSQL
             // The name is the current time as a count of 100-nanosecond ticks since 1601 UTC, so
             // runs at different times get different files.
             string outputFile = Path.Combine(path, "MergeSQL", time.ToFileTimeUtc() + ".sql");
-            FileStream fileStream_out = new FileStream(outputFile, FileMode.OpenOrCreate, FileAccess.Write);
-            StreamWriter sw = new StreamWriter(fileStream_out, Encoding.UTF8);
+            using FileStream fileStream_out = new FileStream(outputFile, FileMode.OpenOrCreate, FileAccess.Write);
+            using StreamWriter sw = new StreamWriter(fileStream_out, Encoding.UTF8);
             foreach (string sqlFile in files)
             {
-                FileStream fs = new FileStream(sqlFile, FileMode.Open, FileAccess.Read);
-                StreamReader sr = new StreamReader(fs);
+                using FileStream fs = new FileStream(sqlFile, FileMode.Open, FileAccess.Read);
+                using StreamReader sr = new StreamReader(fs);
                 // The base folder path is stripped from the header, leaving only the file name.
                 sw.WriteLine("-- " + sqlFile.Replace(path, ""));
                 sw.WriteLine(sr.ReadToEnd());
